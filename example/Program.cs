@@ -38,6 +38,13 @@ public static class Program
 		return manager;
 	}
 
+	public static void Frame(GameObject scene, float deltaTime, int button = -1)
+	{
+		Time.deltaTime = deltaTime;
+		Input.buttonDown = button;
+		scene.SendMessage("Update");
+	}
+
 	public static void Main(string[] args)
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -56,12 +63,10 @@ public static class Program
 		}
 
 		GameObject tutorial = LoadScene("TutorialScene");
-		Time.deltaTime = 0.5f;
 		for(float time = 0.5f; Application.loadedLevelName == "TutorialScene"; time += 0.5f)
 		{
 			Console.WriteLine(time + "s");
-			Input.buttonDown = time >= click && time < click + 0.5f ? 0 : -1;
-			tutorial.SendMessage("Update");
+			Frame(tutorial, 0.5f, time >= click && time < click + 0.5f ? 0 : -1);
 		}
 
 		GameObject ending = LoadScene("Scene4");
@@ -72,7 +77,7 @@ public static class Program
 		for(float time = 0.5f; time <= 13f; time += 0.5f)
 		{
 			Console.WriteLine(time + "s");
-			ending.SendMessage("Update");
+			Frame(ending, 0.5f);
 		}
 		ending.SendMessage("goToStart");
 		Console.WriteLine("gameComplete " + ending.GetComponent<UIScriptManagerScene4>().LoadSceneScript.gameComplete);

@@ -3,24 +3,17 @@ using Xunit;
 
 public class SceneTests
 {
-	static void Frame(GameObject scene, float deltaTime, int button = -1)
-	{
-		Time.deltaTime = deltaTime;
-		Input.buttonDown = button;
-		scene.SendMessage("Update");
-	}
-
 	[Fact]
 	public void TutorialLeavesForScene1OnLeftClickOrAt18Seconds()
 	{
 		GameObject tutorial = Program.LoadScene("TutorialScene");
 		Assert.Equal("Scene1", GameObject.Find("LoadScene").GetComponent<LoadSceneScript>().lastLevel);
-		Frame(tutorial, 17.5f, 1);
+		Program.Frame(tutorial, 17.5f, 1);
 		Assert.Equal("TutorialScene", Application.loadedLevelName);
-		Frame(tutorial, 0.5f);
+		Program.Frame(tutorial, 0.5f);
 		Assert.Equal("Scene1", Application.loadedLevelName);
 
-		Frame(Program.LoadScene("TutorialScene"), 0f, 0);
+		Program.Frame(Program.LoadScene("TutorialScene"), 0f, 0);
 		Assert.Equal("Scene1", Application.loadedLevelName);
 	}
 
@@ -41,14 +34,14 @@ public class SceneTests
 	public void Scene4SequenceRunsSeveralStepsInALongFrameAndShowsTheButtonAt13Seconds()
 	{
 		GameObject ending = Program.LoadScene("Scene4");
-		Frame(ending, 3.5f);
+		Program.Frame(ending, 3.5f);
 		Assert.NotNull(GameObject.Find("Monster"));
 		Assert.Null(GameObject.Find("Luz"));
 		Assert.Null(GameObject.Find("Rayos"));
-		Frame(ending, 9.25f);
+		Program.Frame(ending, 9.25f);
 		Assert.Equal(9, ending.GetComponent<UIScriptManagerScene4>().contador);
 		Assert.Null(GameObject.Find("GoToStartButton"));
-		Frame(ending, 0.25f);
+		Program.Frame(ending, 0.25f);
 		Assert.NotNull(GameObject.Find("GoToStartButton"));
 		Assert.NotNull(GameObject.Find("Cursor"));
 	}
