@@ -41,7 +41,7 @@ public class UIScriptManagerScene4 : MonoBehaviour
 	
 	void Start()
 	{
-		LoadSceneScript = GameObject.Find("LoadScene").GetComponent("LoadSceneScript") as LoadSceneScript;
+		LoadSceneScript = GameObject.Find("LoadScene").GetComponent<LoadSceneScript>();
 		LoadSceneScript.lastLevel = LoadSceneScript.scene3;
 
 		// Index 0 stays unused. Parts use 1 to numParts, so with numParts 4 both arrays hold 5

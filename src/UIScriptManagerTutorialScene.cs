@@ -14,7 +14,7 @@ public class UIScriptManagerTutorialScene : MonoBehaviour
 	
 	void Start()
 	{
-		LoadSceneScript = GameObject.Find("LoadScene").GetComponent("LoadSceneScript") as LoadSceneScript;
+		LoadSceneScript = GameObject.Find("LoadScene").GetComponent<LoadSceneScript>();
 		// Records scene1 as the last level.
 		LoadSceneScript.lastLevel = LoadSceneScript.scene1;
 	}

@@ -59,11 +59,6 @@ namespace UnityEngine
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public Component GetComponent(string typeName)
-		{
-			return components.Find(c => c.GetType().Name == typeName);
-		}
-
 		public void SendMessage(string methodName)
 		{
 			foreach(Component component in components)
